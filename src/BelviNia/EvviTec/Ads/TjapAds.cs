@@ -1,0 +1,5 @@
+namespace BelviNia.EvviTec.Ads {
+	public class TjapAds : AdsBase {
+		public TjapAds() : base ("com.evvitec.ads.TjapAds") { }
+	}
+}

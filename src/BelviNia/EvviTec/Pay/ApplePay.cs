@@ -1,0 +1,5 @@
+using UnityEngine;
+
+namespace BelviNia.EvviTec.Pay {
+	public class ApplePay : MonoBehaviour { }
+}

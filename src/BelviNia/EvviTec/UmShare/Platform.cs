@@ -1,0 +1,7 @@
+namespace BelviNia.EvviTec.UmShare {
+	public enum Platform {
+		Weixin,
+		QQ,
+		Sina
+	}
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+namespace BelviNia.LANLANIA {
+	public class TJWebView : MonoBehaviour { }
+}

@@ -1,0 +1,3 @@
+public static class GameData {
+	public static int MainPlayerID;
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class PromptCtrl : MonoBehaviour {
+	public static int TipID;
+}
