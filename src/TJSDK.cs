@@ -190,6 +190,9 @@ public class TJSDK : TJSingleton<TJSDK> {
 		// Each module starts in its own try block, so one failing SDK only logs an error and the
 		// later modules still start.
 		try{
+			ReadConfig ();
+		}catch (System.Exception error){TJLogError ("配置读取错误:" + error.Message);}			//配置
+		try{
 			ShowSDKData ();
 		}catch (System.Exception error){TJLogError ("打印数据错误:" + error.Message);}
 		try{
@@ -743,12 +746,24 @@ public class TJSDK : TJSingleton<TJSDK> {
 	/// </summary>
 	/// <param name="act">Act.</param> 
 	public void ShowBanner(System.Action<bool> act=null, CallBackInfo cb = null){
+		TJLog ("展示 横幅");
+		int index = adsList.FindIndex (item => item.IsBannerReady ());
+		if (index >= 0) {
+			curBannerIndex = index;
+			adsList [curBannerIndex].ShowBanner (act);
+		} else {
+			TJLogError ("无可用横幅");
+		}
 	}
 		
 	/// <summary>
 	/// 关闭 横幅广告
 	/// </summary>
 	public void CloseBanner(){
+		TJLog ("关闭 横幅");
+		if (curBannerIndex >= 0) {
+			adsList [curBannerIndex].CloseBanner ();
+		}
 	}
 
 	/// <summary>
@@ -835,11 +850,11 @@ public class TJSDK : TJSingleton<TJSDK> {
 					
 					if (_p / 10f > InsertRate) {
 						if (adsList [0].IsInsertReady ()) {
+							curInsertIndex = 0;
 							adsList [0].ShowInsert (act);
 						} else if (adsList [1].IsInsertReady ()) {
-							// Only the branch that shows network 0 passes act, so the caller's
-							// callback is not invoked when another network is shown here.
-							adsList [1].ShowInsert (null);
+							curInsertIndex = 1;
+							adsList [1].ShowInsert (act);
 						}
 						else{
 							PromptCtrl.TipID = 5;
@@ -848,9 +863,11 @@ public class TJSDK : TJSingleton<TJSDK> {
 						}
 					} else {
 						if (adsList [1].IsInsertReady ()) {
-							adsList [1].ShowInsert (null);
+							curInsertIndex = 1;
+							adsList [1].ShowInsert (act);
 						} else if (adsList [0].IsInsertReady ()) {
-							adsList [0].ShowInsert (null);
+							curInsertIndex = 0;
+							adsList [0].ShowInsert (act);
 						}
 						else{
 							PromptCtrl.TipID = 5;
@@ -900,9 +917,8 @@ public class TJSDK : TJSingleton<TJSDK> {
 					//概率计算
 					int _p = UnityEngine.Random.Range (1, 11);
 					
-					// Unlike the overload above, this version stores the chosen slot in
-					// turnInsertIndex and shows through curInsertIndex, so later Insert callbacks
-					// reach the network that was shown.
+					// This version stores the chosen slot in turnInsertIndex and shows through
+					// curInsertIndex, so later Insert callbacks reach the network that was shown.
 					if (_p / 10f > InsertRate) {
 						if (adsList [0].IsInsertReady ()) {
 							turnInsertIndex = 0;
