@@ -5,6 +5,7 @@ public class Tip1 : MonoBehaviour
     void OnEnable()
     {
         renderer.material.color = new Color (1, 1, 1, 0);
+        collider.enabled = true;
     }
 
     void OnTriggerEnter(Collider other)
