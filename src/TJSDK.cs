@@ -273,7 +273,6 @@ public class TJSDK : TJSingleton<TJSDK> {
 	void InitShare(){
 		string umengKey = GetFieldValue ("UMENG_APPKEY");
 		string wxKey = GetFieldValue ("WeixinKey");
-		wxKey = GetFieldValue ("WeixinKey");
 		string wxSecret = GetFieldValue ("WeixinSecret");
 		string qqKey = GetFieldValue ("QqKey");
 		string qqSecret = GetFieldValue ("QqSecret");
