@@ -737,7 +737,7 @@ public class TJSDK : TJSingleton<TJSDK> {
 	/// 游戏中心 展示排行榜
 	/// </summary>
 	public void ShowLeaderboard(){ 
-		BelviNia.GameCenter.TJGameCenter.ShowLeardBoard ();
+		BelviNia.GameCenter.TJGameCenter.ShowLeaderboard ();
 	}
 
 	/// <summary>

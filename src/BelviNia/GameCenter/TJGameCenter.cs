@@ -29,7 +29,7 @@ namespace BelviNia.GameCenter {
 			Social.ReportScore (score, leaderboardId, success => Debug.Log ("游戏中心 上传比分:" + success));
 		}
 
-		public static void ShowLeardBoard(){
+		public static void ShowLeaderboard(){
 			Social.ShowLeaderboardUI ();
 		}
 	}
