@@ -243,9 +243,9 @@ public class TJSDK : TJSingleton<TJSDK> {
 	}
 
 	/// <summary>
-	/// Gets the field value.
+	/// Whether SDKData has the field.
 	/// </summary>
-	/// <returns><c>true</c>, if field value was gotten, <c>false</c> otherwise.</returns>
+	/// <returns><c>true</c>, if SDKData has a field of that name, <c>false</c> otherwise.</returns>
 	/// <param name="valueName">Value name.</param>
 	bool HasFieldValue(string valueName){
 		return typeof(SDKData).GetField (valueName) != null;
@@ -576,7 +576,7 @@ public class TJSDK : TJSingleton<TJSDK> {
 			return adLocation.GetAdLocState();
 		}
 		// Reported when the region module was never configured, which happens when SDKData lacks
-		// TjapAppKey.
+		// TjAppKey.
 		return AdLocation.AdLocState.UnUse;
 	}
 		
@@ -1076,7 +1076,7 @@ public class TJSDK : TJSingleton<TJSDK> {
 	}
 
 	/// <summary>
-	/// Eds the android user interface thread.
+	/// Runs the target on the Android UI thread.
 	/// </summary>
 	/// <param name="target">Target.</param>
 	public void runOnAndroidUiThread(System.Action target) {
