@@ -45,8 +45,8 @@ public class SdkTest {
 	}
 }
 
-public class JobTests : SdkTest {
-	public JobTests () {
+public class FeatureTests : SdkTest {
+	public FeatureTests () {
 		Start ();
 	}
 
